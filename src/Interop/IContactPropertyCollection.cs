@@ -1,0 +1,32 @@
+using System.Runtime.InteropServices;
+using System.Runtime.InteropServices.ComTypes;
+using System.Text;
+
+namespace WindowsContacts.Interop
+{
+    /// <summary>
+    /// Member order must match the native vtable exactly.
+    /// </summary>
+    [ComImport]
+    [Guid("FFD3ADF8-FA64-4328-B1B6-2E0DB509CB3C")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    internal interface IContactPropertyCollection
+    {
+        void Reset();
+        /// <summary>
+        /// Next is PreserveSig so that the end-of-collection result can be read without an
+        /// exception, marking where enumeration stops.
+        /// </summary>
+        [PreserveSig]
+        HRESULT Next();
+        /// <summary>
+        /// Without PreserveSig a failing HRESULT here throws instead of being returned.
+        /// </summary>
+        HRESULT GetPropertyName(StringBuilder pszPropertyName, uint cchPropertyName, out uint pdwcchPropertyNameRequired);
+        void GetPropertyType(uint pdwType);
+        void GetPropertyVersion(out uint pdwVersion);
+        void GetPropertyModificationDate(out System.Runtime.InteropServices.ComTypes.FILETIME pftModificationDate);
+        void GetPropertyArrayElementID(StringBuilder pszArrayElementID, uint cchArrayElementID,
+                                       out uint pdwcchArrayElementIDRequired);
+    }
+}
