@@ -45,7 +45,8 @@ namespace WindowsContacts.Interop
         HRESULT SetBinary(string pszPropertyName, uint dwFlags, string pszContentType, IStream pStream);
 
         [PreserveSig]
-        HRESULT SetLabels(string pszArrayElementName, uint dwFlags, uint dwLabelCount, string[] ppszLabels);
+        HRESULT SetLabels(string pszArrayElementName, uint dwFlags, uint dwLabelCount,
+            [In][MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.LPWStr, SizeParamIndex = 2)] string[] ppszLabels);
 
         [PreserveSig]
         HRESULT CreateArrayNode(string pszArrayName, uint dwFlags, bool fAppend, StringBuilder pszNewArrayElementName,

@@ -19,11 +19,9 @@ namespace WindowsContacts.Interop
         /// </summary>
         [PreserveSig]
         HRESULT Next();
-        /// <summary>
-        /// Without PreserveSig a failing HRESULT here throws instead of being returned.
-        /// </summary>
+        [PreserveSig]
         HRESULT GetPropertyName(StringBuilder pszPropertyName, uint cchPropertyName, out uint pdwcchPropertyNameRequired);
-        void GetPropertyType(uint pdwType);
+        void GetPropertyType(out uint pdwType);
         void GetPropertyVersion(out uint pdwVersion);
         void GetPropertyModificationDate(out System.Runtime.InteropServices.ComTypes.FILETIME pftModificationDate);
         void GetPropertyArrayElementID(StringBuilder pszArrayElementID, uint cchArrayElementID,
