@@ -39,6 +39,8 @@ namespace WindowsContacts.Tests
                 {
                     if (parameter.Name.StartsWith("pdw") || parameter.Name.StartsWith("pft"))
                         Assert.True(parameter.ParameterType.IsByRef, $"{method.Name}({parameter.Name}) is not by reference");
+                    if (parameter.Name.StartsWith("pdwcch"))
+                        Assert.True(method.ReturnType == typeof(HRESULT), $"{method.Name} hides the insufficient-buffer result");
                     if (parameter.ParameterType == typeof(string[]))
                     {
                         var marshalAs = parameter.GetCustomAttribute<MarshalAsAttribute>();

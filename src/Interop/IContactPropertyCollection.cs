@@ -24,7 +24,8 @@ namespace WindowsContacts.Interop
         void GetPropertyType(out uint pdwType);
         void GetPropertyVersion(out uint pdwVersion);
         void GetPropertyModificationDate(out System.Runtime.InteropServices.ComTypes.FILETIME pftModificationDate);
-        void GetPropertyArrayElementID(StringBuilder pszArrayElementID, uint cchArrayElementID,
-                                       out uint pdwcchArrayElementIDRequired);
+        [PreserveSig]
+        HRESULT GetPropertyArrayElementID(StringBuilder pszArrayElementID, uint cchArrayElementID,
+                                          out uint pdwcchArrayElementIDRequired);
     }
 }
