@@ -30,7 +30,7 @@ namespace WindowsContacts.Interop
         extern public virtual HRESULT GetString(string pszPropertyName, uint dwFlags, StringBuilder pszValue,
                                                 uint cchValue, out uint pdwcchPropertyValueRequired);
 
-        extern public virtual HRESULT GetDate(string pszPropertyName, uint dwFlags, out System.Runtime.InteropServices.ComTypes.FILETIME ftDateTime);
+        extern public virtual HRESULT GetDate(string pszPropertyName, uint dwFlags, out FILETIME ftDateTime);
 
         /// <summary>
         /// The content type comes back in the StringBuilder and the data in the returned IStream,
@@ -45,7 +45,7 @@ namespace WindowsContacts.Interop
 
         extern public virtual HRESULT SetString(string pszPropertyName, uint dwFlags, string pszValue);
 
-        extern public virtual HRESULT SetDate(string pszPropertyName, uint dwFlags, System.Runtime.InteropServices.ComTypes.FILETIME ftDateTime);
+        extern public virtual HRESULT SetDate(string pszPropertyName, uint dwFlags, FILETIME ftDateTime);
 
         extern public virtual HRESULT SetBinary(string pszPropertyName, uint dwFlags, string pszContentType,
                                                 IStream pStream);

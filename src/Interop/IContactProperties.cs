@@ -21,7 +21,7 @@ namespace WindowsContacts.Interop
                           out uint pdwcchPropertyValueRequired);
 
         [PreserveSig]
-        HRESULT GetDate(string pszPropertyName, uint dwFlags, out System.Runtime.InteropServices.ComTypes.FILETIME ftDateTime);
+        HRESULT GetDate(string pszPropertyName, uint dwFlags, out FILETIME ftDateTime);
 
         [PreserveSig]
         HRESULT GetBinary(string pszPropertyName, uint dwFlags, StringBuilder pszContentType, uint cchContentType,
@@ -39,7 +39,7 @@ namespace WindowsContacts.Interop
         HRESULT SetString(string pszPropertyName, uint dwFlags, string pszValue);
 
         [PreserveSig]
-        HRESULT SetDate(string pszPropertyName, uint dwFlags, System.Runtime.InteropServices.ComTypes.FILETIME ftDateTime);
+        HRESULT SetDate(string pszPropertyName, uint dwFlags, FILETIME ftDateTime);
 
         [PreserveSig]
         HRESULT SetBinary(string pszPropertyName, uint dwFlags, string pszContentType, IStream pStream);

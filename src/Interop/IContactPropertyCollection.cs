@@ -23,7 +23,7 @@ namespace WindowsContacts.Interop
         HRESULT GetPropertyName(StringBuilder pszPropertyName, uint cchPropertyName, out uint pdwcchPropertyNameRequired);
         void GetPropertyType(out uint pdwType);
         void GetPropertyVersion(out uint pdwVersion);
-        void GetPropertyModificationDate(out System.Runtime.InteropServices.ComTypes.FILETIME pftModificationDate);
+        void GetPropertyModificationDate(out FILETIME pftModificationDate);
         [PreserveSig]
         HRESULT GetPropertyArrayElementID(StringBuilder pszArrayElementID, uint cchArrayElementID,
                                           out uint pdwcchArrayElementIDRequired);
