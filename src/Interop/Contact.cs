@@ -9,7 +9,7 @@ namespace WindowsContacts.Interop
     /// the extern members dispatch through the interfaces it implements.
     /// </summary>
     [ComImport]
-    [GuidAttribute("61B68808-8EEE-4FD1-ACB8-3D804C8DB056")]
+    [Guid("61B68808-8EEE-4FD1-ACB8-3D804C8DB056")]
     internal class Contact : IContact, IContactProperties
     {
         /// <summary>

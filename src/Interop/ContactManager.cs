@@ -6,7 +6,7 @@ namespace WindowsContacts.Interop
     /// COM coclass for the contact store; Initialize must be called before any other member.
     /// </summary>
     [ComImport]
-    [GuidAttribute("7165c8ab-af88-42bd-86fd-5310b4285a02")]
+    [Guid("7165c8ab-af88-42bd-86fd-5310b4285a02")]
     internal class ContactManager : IContactManager
     {
         extern public virtual void Initialize(string pszAppName, string pszAppVersion);
